@@ -1,0 +1,64 @@
+using System;
+using System.Reflection;
+
+/// <summary>
+/// Holds a MethodBase. Clone and Merge copy the reference, not the method.
+/// </summary>
+internal sealed class MethodNode : ValueNode
+{
+    private MethodBase method;
+
+    public MethodBase Method()
+    {
+        return this.method;
+    }
+
+    public void Method(MethodBase action)
+    {
+        this.method = action;
+    }
+
+    /// <summary>
+    /// Throws NullReferenceException if no method has been set.
+    /// </summary>
+    public IntPtr FunctionPointer()
+    {
+        return this.Method().MethodHandle.GetFunctionPointer();
+    }
+
+    public override object GetBoxedValue()
+    {
+        return this.Method();
+    }
+
+    public override void SetValue(object value)
+    {
+        // A value that is not a MethodBase throws InvalidCastException; null is accepted.
+        this.Method((MethodBase)value);
+    }
+
+    public override ValueKind Kind()
+    {
+        return ValueKind.Method;
+    }
+
+    public override ValueNode Merge(ValueNode other)
+    {
+        this.Flags(other.Flags());
+        if (other.Kind() == ValueKind.Method)
+        {
+            MethodNode node = (MethodNode)other;
+            this.Method(node.Method());
+            return this;
+        }
+        throw new ArgumentOutOfRangeException();
+    }
+
+    public override ValueNode Clone()
+    {
+        MethodNode node = new MethodNode();
+        node.Method(this.method);
+        node.Flags(this.Flags());
+        return node;
+    }
+}

@@ -49,7 +49,7 @@ internal sealed class ArrayValueNode : Accessor
         node.Values(this.Values());
         node.Indices(this.Indices());
         node.SetValueType(this.GetValueType());
-        node.Flags(this.Flags());
+        node.SetTag(this.GetTag());
         return node;
     }
 
@@ -60,7 +60,7 @@ internal sealed class ArrayValueNode : Accessor
 
     public override ValueNode Merge(ValueNode other)
     {
-        this.Flags(other.Flags());
+        this.SetTag(other.GetTag());
         if (other.Kind() == ValueKind.ArrayElement)
         {
             ArrayValueNode node = (ArrayValueNode)other;

@@ -70,13 +70,13 @@ internal sealed class ByteValueNode : ValueNode
             case ValueKind.Byte:
                 SetValue(((ByteValueNode)other).GetValue());
                 break;
-            case ValueKind.Short:
-                SetValue((byte)((ShortValueNode)other).Value);
+            case ValueKind.Int16:
+                SetValue((byte)((ShortValueNode)other).Value());
                 break;
-            case ValueKind.Int:
+            case ValueKind.Int32:
                 SetValue((byte)((IntVariant)other).GetValue());
                 break;
-            case ValueKind.Long:
+            case ValueKind.Int64:
                 SetValue((byte)((LongValue)other).GetValue());
                 break;
             case ValueKind.SByte:
@@ -88,7 +88,7 @@ internal sealed class ByteValueNode : ValueNode
             case ValueKind.Double:
                 SetValue((byte)((DoubleNode)other).GetValue());
                 break;
-            case ValueKind.Float:
+            case ValueKind.Single:
                 SetValue((byte)((FloatNode)other).GetValue());
                 break;
             case ValueKind.IntPtr:
@@ -97,13 +97,13 @@ internal sealed class ByteValueNode : ValueNode
             case ValueKind.UIntPtr:
                 SetValue((byte)(uint)(UIntPtr)((NativeUIntValue)other).GetValue());
                 break;
-            case ValueKind.UShort:
+            case ValueKind.UInt16:
                 SetValue((byte)((AyiNode)other).GetPriority());
                 break;
-            case ValueKind.UInt:
+            case ValueKind.UInt32:
                 SetValue((byte)((UnsignedValue)other).Amount);
                 break;
-            case ValueKind.ULong:
+            case ValueKind.UInt64:
                 SetValue((byte)((UlongValueNode)other).GetValue());
                 break;
             case ValueKind.Object:

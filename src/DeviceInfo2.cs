@@ -36,16 +36,16 @@ internal sealed class DeviceInfo2{
 		}
 	}
 	public byte[] GetRawBytes(){
-		return (byte[])EngineProvider.GetEngine().ccp(EngineProvider.GetResourceStream(),"WrAckUnsrd",new object[]{this});
+		return (byte[])EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(),"WrAckUnsrd",new object[]{this});
 	}
 	/// <summary>
 	/// This method is static, so the stream is the only argument. A null result from the engine is
 	/// returned as null.
 	/// </summary>
 	public static DeviceInfo2 ParseDeviceInfo(IDataStream stream){
-		return (DeviceInfo2)EngineProvider.GetEngine().ccp(EngineProvider.GetResourceStream(),"@/6RqUnsrd",new object[]{stream});
+		return (DeviceInfo2)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(),"@/6RqUnsrd",new object[]{stream});
 	}
 	private void Initialize(DeviceModel model,ValueRange range,Version firmwareVersion){
-		EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"GPn56Unsrd",new object[]{this,model,range,firmwareVersion});
+		EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"GPn56Unsrd",new object[]{this,model,range,firmwareVersion});
 	}
 }

@@ -33,40 +33,38 @@ internal sealed class LongValue : ValueNode{
 		SetValue(Convert.ToInt64(value));
 	}
 	/// <summary>
-	/// gk() is carried over along with the value.
+	/// The tag is carried over along with the value.
 	/// </summary>
 	public override ValueNode Clone(){
 		LongValue copy=new LongValue();
 		copy.SetValue(value);
-		copy.gk(gk());
+		copy.SetTag(GetTag());
 		return copy;
 	}
-	public override ValueKind Kind{
-		get{
-			return ValueKind.Int64;
-		}
+	public override ValueKind Kind(){
+		return ValueKind.Int64;
 	}
 	/// <summary>
-	/// gk is taken from other before the switch, so it is already replaced when an unlisted kind
+	/// The tag is taken from other before the switch, so it is already replaced when an unlisted kind
 	/// throws ArgumentOutOfRangeException. The method returns this.
 	/// </summary>
 	public override ValueNode Merge(ValueNode other){
-		gk(other.gk());
-		switch(other.Kind){
+		SetTag(other.GetTag());
+		switch(other.Kind()){
 		case ValueKind.Boolean:
-			SetValue((long)Convert.ToByte(((BoolNode)other).age()));
+			SetValue((long)Convert.ToByte(((BoolNode)other).GetValue()));
 			break;
 		case ValueKind.Byte:
 			SetValue((long)((ByteValueNode)other).GetValue());
 			break;
 		case ValueKind.Int16:
-			SetValue((long)((ShortValueNode)other).Value);
+			SetValue((long)((ShortValueNode)other).Value());
 			break;
 		case ValueKind.Int32:
 			SetValue((long)((IntVariant)other).GetValue());
 			break;
 		case ValueKind.SByte:
-			SetValue((long)((AlertNode)other).ale());
+			SetValue((long)((AlertNode)other).GetValue());
 			break;
 		case ValueKind.UInt16:
 			SetValue((long)((AyiNode)other).GetPriority());
@@ -83,7 +81,7 @@ internal sealed class LongValue : ValueNode{
 		// Decimal goes through Convert, which rounds to nearest even and throws outside the long
 		// range. So 2.7m gives 3, while the Double case truncates 2.7 to 2.
 		case ValueKind.Decimal:
-			SetValue(Convert.ToInt64(((DecimalValue)other).alc()));
+			SetValue(Convert.ToInt64(((DecimalValue)other).GetValue()));
 			break;
 		case ValueKind.Object:
 			SetValue(Convert.ToInt64(((ObjectValue)other).Content));
@@ -95,10 +93,10 @@ internal sealed class LongValue : ValueNode{
 			SetValue((long)(ulong)((NativeUIntValue)other).GetValue());
 			break;
 		case ValueKind.Single:
-			SetValue((long)((FloatNode)other).bgg());
+			SetValue((long)((FloatNode)other).GetValue());
 			break;
 		case ValueKind.Double:
-			SetValue((long)((DoubleNode)other).ayg());
+			SetValue((long)((DoubleNode)other).GetValue());
 			break;
 		default:
 			throw new ArgumentOutOfRangeException();

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Every handler and helper forwards to the runtime engine. The args array holds the form first,
-/// then the member's own arguments in order, and the key string selects what runs. bjp is used
-/// where nothing is returned and ccp where a result is cast back.
+/// then the member's own arguments in order, and the key string selects what runs. Execute is
+/// used where nothing is returned and Evaluate where a result is cast back.
 /// </summary>
 public sealed class MainForm3 : Form{
 		private int selectedRow;
@@ -75,58 +75,58 @@ public sealed class MainForm3 : Form{
 			InitializeComponent();
 		}
 		private void buttonLoadconfig_Click(object sender,EventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"7KfNbUnsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"7KfNbUnsrd",new object[]{this,sender,e});
 		}
 		private void InitializeGrid(){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"35;8eUnsrd",new object[]{this});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"35;8eUnsrd",new object[]{this});
 		}
 		private void InitializeColumns(){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"0ScI%Unsrd",new object[]{this});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"0ScI%Unsrd",new object[]{this});
 		}
 		private void UpdateGrid(){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"]8`VaUnsrd",new object[]{this});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"]8`VaUnsrd",new object[]{this});
 		}
 		private void UpdateRows(){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"5)uG:Unsrd",new object[]{this});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"5)uG:Unsrd",new object[]{this});
 		}
 		private void UpdateControls(){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"f9E)/Unsrd",new object[]{this});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"f9E)/Unsrd",new object[]{this});
 		}
 		private void UpdateTitle(){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"1Q\\E1Unsrd",new object[]{this});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"1Q\\E1Unsrd",new object[]{this});
 		}
 		private void LoadValues(){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"5*Me?Unsrd",new object[]{this});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"5*Me?Unsrd",new object[]{this});
 		}
 		private void StoreValues(){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"NgccAUnsrd",new object[]{this});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"NgccAUnsrd",new object[]{this});
 		}
 		private void ResetValues(){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"R/WnZUnsrd",new object[]{this});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"R/WnZUnsrd",new object[]{this});
 		}
 		private void buttonSaveas_Click(object sender,EventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"_[!!8Unsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"_[!!8Unsrd",new object[]{this,sender,e});
 		}
 		private void buttonSavetoDevice_Click(object sender,EventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"O9VMYUnsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"O9VMYUnsrd",new object[]{this,sender,e});
 		}
 		private void buttonLoadfromDevice_Click(object sender,EventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"jT20TUnsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"jT20TUnsrd",new object[]{this,sender,e});
 		}
 		private void button7_Click(object sender,EventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"q>d=hUnsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"q>d=hUnsrd",new object[]{this,sender,e});
 		}
 		private void button1_Click(object sender,EventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"QNO%]Unsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"QNO%]Unsrd",new object[]{this,sender,e});
 		}
 		private void form1_FormClosed(object sender,FormClosedEventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"V@',sUnsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"V@',sUnsrd",new object[]{this,sender,e});
 		}
 		private void dataGridView1_CellLeave(object sender,DataGridViewCellEventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"HO?RHUnsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"HO?RHUnsrd",new object[]{this,sender,e});
 		}
 		private void dataGridView1_DataError(object sender,DataGridViewDataErrorEventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"&oXSDUnsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"&oXSDUnsrd",new object[]{this,sender,e});
 		}
 		/// <summary>
 		/// Message is a struct passed by ref. Boxing it into args means any change the engine makes
@@ -139,7 +139,7 @@ public sealed class MainForm3 : Form{
 			try{
 				// The result is unboxed to bool, so a null result throws NullReferenceException
 				// and any other type throws InvalidCastException.
-				return (bool)invoker.ccp(stream,"MKGYlUnsrd",args);
+				return (bool)invoker.Evaluate(stream,"MKGYlUnsrd",args);
 			}finally{
 				// msg is copied back in finally, so the caller sees the engine's edits even when
 				// the call throws.
@@ -151,46 +151,46 @@ public sealed class MainForm3 : Form{
 		/// a value of another type throws InvalidCastException.
 		/// </summary>
 		private string GetText(string key){
-			return (string)EngineProvider.GetEngine().ccp(EngineProvider.GetResourceStream(),"4*m^#Unsrd",new object[]{this,key});
+			return (string)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(),"4*m^#Unsrd",new object[]{this,key});
 		}
 		private string GetLabel(string key){
-			return (string)EngineProvider.GetEngine().ccp(EngineProvider.GetResourceStream(),"8k#PRUnsrd",new object[]{this,key});
+			return (string)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(),"8k#PRUnsrd",new object[]{this,key});
 		}
 		private string FormatValue(decimal value,string format){
-			return (string)EngineProvider.GetEngine().ccp(EngineProvider.GetResourceStream(),"cpjh/Unsrd",new object[]{this,value,format});
+			return (string)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(),"cpjh/Unsrd",new object[]{this,value,format});
 		}
 		private string GetDescription(string key){
-			return (string)EngineProvider.GetEngine().ccp(EngineProvider.GetResourceStream(),"ZU^ghUnsrd",new object[]{this,key});
+			return (string)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(),"ZU^ghUnsrd",new object[]{this,key});
 		}
 		private void UpdateComboBox(int index){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"pHYOPUnsrd",new object[]{this,index});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"pHYOPUnsrd",new object[]{this,index});
 		}
 		private void dataGridView1_EditingControlShowing(object sender,DataGridViewEditingControlShowingEventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"hcchRUnsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"hcchRUnsrd",new object[]{this,sender,e});
 		}
 		private void dataGridView1_CellValueChanged(object sender,DataGridViewCellEventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"JeY#YUnsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"JeY#YUnsrd",new object[]{this,sender,e});
 		}
 		private void dataGridView1_CellValidating(object sender,DataGridViewCellValidatingEventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"rhcNiUnsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"rhcNiUnsrd",new object[]{this,sender,e});
 		}
 		private void dataGridView1_CellEnter(object sender,DataGridViewCellEventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"h[uZ^Unsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"h[uZ^Unsrd",new object[]{this,sender,e});
 		}
 		private void _Set_dataGridViewCellStyle(object sender,DataGridViewCellEventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"ol$Y(Unsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"ol$Y(Unsrd",new object[]{this,sender,e});
 		}
 		private void _Set_ComboBoxHostEditingControl(int row,int column){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"Cp0\\5Unsrd",new object[]{this,row,column});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"Cp0\\5Unsrd",new object[]{this,row,column});
 		}
 		private void numericUpDown3_ValueChanged(object sender,EventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"bRUGHUnsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"bRUGHUnsrd",new object[]{this,sender,e});
 		}
 		private void form1_FormClosing(object sender,CancelEventArgs e){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"-`a)AUnsrd",new object[]{this,sender,e});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"-`a)AUnsrd",new object[]{this,sender,e});
 		}
 		private void _Set_SplitterDistance(int first,int second){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"p8OmdUnsrd",new object[]{this,first,second});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"p8OmdUnsrd",new object[]{this,first,second});
 		}
 		/// <summary>
 		/// These read and write bool_Operating directly, without going through the engine.
@@ -202,10 +202,10 @@ public sealed class MainForm3 : Form{
 			bool_Operating=value;
 		}
 		protected override void Dispose(bool disposing){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"n>`=_Unsrd",new object[]{this,disposing});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"n>`=_Unsrd",new object[]{this,disposing});
 		}
 		private void ApplyLayout(){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"#M,]KUnsrd",new object[]{this});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"#M,]KUnsrd",new object[]{this});
 		}
 		/// <summary>
 		/// This method is static, so args holds no form reference, only the eleven ref values in
@@ -218,7 +218,7 @@ public sealed class MainForm3 : Form{
 			try{
 				// The engine writes its results into the args slots, not into the ref parameters
 				// themselves.
-				invoker.bjp(stream,"2m]<XUnsrd",args);
+				invoker.Execute(stream,"2m]<XUnsrd",args);
 			}finally{
 				// The copy-back indices must match the order used to build args, or a string lands
 				// in the wrong field. Because this runs in finally, the fields take whatever the
@@ -237,6 +237,6 @@ public sealed class MainForm3 : Form{
 			}
 		}
 		private void InitializeComponent(){
-			EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(),"=gFj$Unsrd",new object[]{this});
+			EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(),"=gFj$Unsrd",new object[]{this});
 		}
 }

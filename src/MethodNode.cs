@@ -44,7 +44,7 @@ internal sealed class MethodNode : ValueNode
 
     public override ValueNode Merge(ValueNode other)
     {
-        this.Flags(other.Flags());
+        this.SetTag(other.GetTag());
         if (other.Kind() == ValueKind.Method)
         {
             MethodNode node = (MethodNode)other;
@@ -58,7 +58,7 @@ internal sealed class MethodNode : ValueNode
     {
         MethodNode node = new MethodNode();
         node.Method(this.method);
-        node.Flags(this.Flags());
+        node.SetTag(this.GetTag());
         return node;
     }
 }

@@ -11,7 +11,7 @@ internal sealed class NativeUIntValue : ValueNode{
 	public override ValueNode Clone(){
 		NativeUIntValue copy=new NativeUIntValue();
 		copy.SetValue(value);
-		copy.gk(gk());
+		copy.SetTag(GetTag());
 		return copy;
 	}
 	public override object GetBoxedValue(){
@@ -24,18 +24,16 @@ internal sealed class NativeUIntValue : ValueNode{
 	public override void SetValue(object value){
 		SetValue((UIntPtr)value);
 	}
-	public override ValueKind Kind{
-		get{
-			return ValueKind.UIntPtr;
-		}
+	public override ValueKind Kind(){
+		return ValueKind.UIntPtr;
 	}
 	/// <summary>
 	/// Boolean, SByte, Int16 and IntPtr are not handled and throw ArgumentOutOfRangeException after
-	/// gk has already been copied.
+	/// the tag has already been copied.
 	/// </summary>
 	public override ValueNode Merge(ValueNode other){
-		gk(other.gk());
-		switch(other.Kind){
+		SetTag(other.GetTag());
+		switch(other.Kind()){
 		case ValueKind.UIntPtr:
 			SetValue(((NativeUIntValue)other).GetValue());
 			break;
@@ -63,15 +61,15 @@ internal sealed class NativeUIntValue : ValueNode{
 			SetValue((UIntPtr)((ObjectValue)other).Content);
 			break;
 		case ValueKind.Single:
-			SetValue((UIntPtr)(ulong)((FloatNode)other).bgg());
+			SetValue((UIntPtr)(ulong)((FloatNode)other).GetValue());
 			break;
 		case ValueKind.Double:
-			SetValue((UIntPtr)(ulong)((DoubleNode)other).ayg());
+			SetValue((UIntPtr)(ulong)((DoubleNode)other).GetValue());
 			break;
 		case ValueKind.Decimal:
 			// Convert.ToUInt64 rounds to nearest even and throws OverflowException when the
 			// rounded value is negative or too large.
-			SetValue(new UIntPtr(Convert.ToUInt64(((DecimalValue)other).alc())));
+			SetValue(new UIntPtr(Convert.ToUInt64(((DecimalValue)other).GetValue())));
 			break;
 		default:
 			throw new ArgumentOutOfRangeException();

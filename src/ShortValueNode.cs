@@ -2,7 +2,7 @@ using System;
 
 /// <summary>
 /// Holds one 16-bit value. Merge overwrites this node in place and returns it, while Clone returns
-/// a separate node with the same value and flags.
+/// a separate node with the same value and tag.
 /// </summary>
 internal sealed class ShortValueNode : ValueNode
 {
@@ -54,7 +54,7 @@ internal sealed class ShortValueNode : ValueNode
     {
         ShortValueNode node = new ShortValueNode();
         node.Value(this.value);
-        node.Flags(this.Flags());
+        node.SetTag(this.GetTag());
         return node;
     }
 
@@ -65,9 +65,9 @@ internal sealed class ShortValueNode : ValueNode
 
     public override ValueNode Merge(ValueNode other)
     {
-        // Flags are copied before the kind is checked, so an unsupported kind still replaces this
-        // node's flags before the exception.
-        this.Flags(other.Flags());
+        // The tag is copied before the kind is checked, so an unsupported kind still replaces this
+        // node's tag before the exception.
+        this.SetTag(other.GetTag());
         switch (other.Kind())
         {
             case ValueKind.Boolean:
@@ -99,7 +99,7 @@ internal sealed class ShortValueNode : ValueNode
                 this.Value((short)((AyiNode)other).GetPriority());
                 break;
             case ValueKind.UInt32:
-                this.Value((short)((UnsignedValue)other).Amount());
+                this.Value((short)((UnsignedValue)other).Amount);
                 break;
             case ValueKind.UInt64:
                 this.Value((short)((UlongValueNode)other).GetValue());
@@ -114,7 +114,7 @@ internal sealed class ShortValueNode : ValueNode
                 this.Value((short)(int)((NativeIntVariant)other).GetPointerValue());
                 break;
             case ValueKind.Object:
-                this.Value(Convert.ToInt16(((ObjectValue)other).Content()));
+                this.Value(Convert.ToInt16(((ObjectValue)other).Content));
                 break;
             default:
                 throw new ArgumentOutOfRangeException();

@@ -46,7 +46,7 @@ internal sealed class UlongValueNode : ValueNode
         return copy;
     }
 
-    public override ValueKind Kind() => ValueKind.ULong;
+    public override ValueKind Kind() => ValueKind.UInt64;
 
     public override ValueNode Merge(ValueNode other)
     {
@@ -60,25 +60,25 @@ internal sealed class UlongValueNode : ValueNode
             case ValueKind.Byte:
                 SetValue((ulong)((ByteValueNode)other).GetValue());
                 break;
-            case ValueKind.Short:
-                SetValue((ulong)((ShortValueNode)other).Value);
+            case ValueKind.Int16:
+                SetValue((ulong)((ShortValueNode)other).Value());
                 break;
-            case ValueKind.Int:
+            case ValueKind.Int32:
                 SetValue((ulong)((IntVariant)other).GetValue());
                 break;
             case ValueKind.SByte:
                 SetValue((ulong)((AlertNode)other).GetValue());
                 break;
-            case ValueKind.UShort:
+            case ValueKind.UInt16:
                 SetValue((ulong)((AyiNode)other).GetPriority());
                 break;
-            case ValueKind.UInt:
+            case ValueKind.UInt32:
                 SetValue((ulong)((UnsignedValue)other).Amount);
                 break;
-            case ValueKind.Long:
+            case ValueKind.Int64:
                 SetValue((ulong)((LongValue)other).GetValue());
                 break;
-            case ValueKind.ULong:
+            case ValueKind.UInt64:
                 SetValue(((UlongValueNode)other).GetValue());
                 break;
             case ValueKind.Decimal:
@@ -94,7 +94,7 @@ internal sealed class UlongValueNode : ValueNode
             case ValueKind.UIntPtr:
                 SetValue((ulong)((NativeUIntValue)other).GetValue());
                 break;
-            case ValueKind.Float:
+            case ValueKind.Single:
                 SetValue((ulong)((FloatNode)other).GetValue());
                 break;
             case ValueKind.Double:

@@ -24,7 +24,7 @@ internal static class UsbInterop
     /// </summary>
     static UsbInterop()
     {
-        EngineProvider.GetEngine().Run(EngineProvider.GetResourceStream(), "K?L$fUnsrd", null);
+        EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(), "K?L$fUnsrd", null);
     }
 
     /// <summary>
@@ -45,31 +45,31 @@ internal static class UsbInterop
     /// <summary>
     /// The argument array is positional, so its order must stay text, detail, number, flag.
     /// </summary>
-    private static DeviceModel CreateModel(string text, string detail, int number, bool flag) => (DeviceModel)EngineProvider.GetEngine().Invoke(EngineProvider.GetResourceStream(), "-IefgUnsrd", new object[] { text, detail, number, flag });
+    private static DeviceModel CreateModel(string text, string detail, int number, bool flag) => (DeviceModel)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "-IefgUnsrd", new object[] { text, detail, number, flag });
 
-    public static DeviceInfo QueryDeviceInfo() => (DeviceInfo)EngineProvider.GetEngine().Invoke(EngineProvider.GetResourceStream(), "o?j>2Unsrd", null);
+    public static DeviceInfo QueryDeviceInfo() => (DeviceInfo)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "o?j>2Unsrd", null);
 
-    public static string[] QueryDeviceNames() => (string[])EngineProvider.GetEngine().Invoke(EngineProvider.GetResourceStream(), "VpM3:Unsrd", null);
+    public static string[] QueryDeviceNames() => (string[])EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "VpM3:Unsrd", null);
 
-    public static string QueryDeviceName() => (string)EngineProvider.GetEngine().Invoke(EngineProvider.GetResourceStream(), "YgT;EUnsrd", null);
+    public static string QueryDeviceName() => (string)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "YgT;EUnsrd", null);
 
     /// <summary>
     /// Unboxing to bool throws NullReferenceException if the engine returns null, while the
     /// reference-type queries pass null through.
     /// </summary>
-    public static bool HasItem(string key) => (bool)EngineProvider.GetEngine().Invoke(EngineProvider.GetResourceStream(), "S_^'=Unsrd", new object[] { key });
+    public static bool HasItem(string key) => (bool)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "S_^'=Unsrd", new object[] { key });
 
-    public static bool HasRecord(string key) => (bool)EngineProvider.GetEngine().Invoke(EngineProvider.GetResourceStream(), "#i28RUnsrd", new object[] { key });
+    public static bool HasRecord(string key) => (bool)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "#i28RUnsrd", new object[] { key });
 
-    public static bool HasEntry(string key) => (bool)EngineProvider.GetEngine().Invoke(EngineProvider.GetResourceStream(), "]A00ZUnsrd", new object[] { key });
+    public static bool HasEntry(string key) => (bool)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "]A00ZUnsrd", new object[] { key });
 
-    public static bool HasBinding(string key) => (bool)EngineProvider.GetEngine().Invoke(EngineProvider.GetResourceStream(), "2Vb(*Unsrd", new object[] { key });
+    public static bool HasBinding(string key) => (bool)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "2Vb(*Unsrd", new object[] { key });
 
-    public static bool HasSignal(string key) => (bool)EngineProvider.GetEngine().Invoke(EngineProvider.GetResourceStream(), "$/_MUUnsrd", new object[] { key });
+    public static bool HasSignal(string key) => (bool)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "$/_MUUnsrd", new object[] { key });
 
-    public static DeviceModel FindItem(string key) => (DeviceModel)EngineProvider.GetEngine().Invoke(EngineProvider.GetResourceStream(), "2r:=-Unsrd", new object[] { key });
+    public static DeviceModel FindItem(string key) => (DeviceModel)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "2r:=-Unsrd", new object[] { key });
 
-    public static DeviceModel FindRecord(string key) => (DeviceModel)EngineProvider.GetEngine().Invoke(EngineProvider.GetResourceStream(), "G1iXgUnsrd", new object[] { key });
+    public static DeviceModel FindRecord(string key) => (DeviceModel)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "G1iXgUnsrd", new object[] { key });
 
-    public static DeviceModel FindEntry(string key) => (DeviceModel)EngineProvider.GetEngine().Invoke(EngineProvider.GetResourceStream(), ">hGgLUnsrd", new object[] { key });
+    public static DeviceModel FindEntry(string key) => (DeviceModel)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), ">hGgLUnsrd", new object[] { key });
 }

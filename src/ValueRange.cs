@@ -19,7 +19,7 @@ internal sealed class ValueRange : IEquatable<ValueRange>
     /// </summary>
     static ValueRange()
     {
-        EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(), "#:6.CUnsrd", null);
+        EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(), "#:6.CUnsrd", null);
     }
 
     /// <summary>
@@ -160,22 +160,22 @@ internal sealed class ValueRange : IEquatable<ValueRange>
 
     public override string ToString()
     {
-        return (string)EngineProvider.GetEngine().ccp(EngineProvider.GetResourceStream(), "js6_\"Unsrd", new object[] { this });
+        return (string)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "js6_\"Unsrd", new object[] { this });
     }
 
     public string Tag()
     {
-        return (string)EngineProvider.GetEngine().ccp(EngineProvider.GetResourceStream(), "P:*-'Unsrd", new object[] { this });
+        return (string)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "P:*-'Unsrd", new object[] { this });
     }
 
     public bool Accepts(decimal disp)
     {
-        return (bool)EngineProvider.GetEngine().ccp(EngineProvider.GetResourceStream(), "4\"$f$Unsrd", new object[] { this, disp });
+        return (bool)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "4\"$f$Unsrd", new object[] { this, disp });
     }
 
     public decimal ConvertDisplay(decimal disp)
     {
-        return (decimal)EngineProvider.GetEngine().ccp(EngineProvider.GetResourceStream(), "ZR2HFUnsrd", new object[] { this, disp });
+        return (decimal)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "ZR2HFUnsrd", new object[] { this, disp });
     }
 
     /// <summary>
@@ -183,12 +183,12 @@ internal sealed class ValueRange : IEquatable<ValueRange>
     /// </summary>
     public static ValueRange Create(int maxFreq, int minFreq)
     {
-        return (ValueRange)EngineProvider.GetEngine().ccp(EngineProvider.GetResourceStream(), "(FGoTUnsrd", new object[] { maxFreq, minFreq });
+        return (ValueRange)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "(FGoTUnsrd", new object[] { maxFreq, minFreq });
     }
 
     public bool Equals(ValueRange other)
     {
-        return (bool)EngineProvider.GetEngine().ccp(EngineProvider.GetResourceStream(), "$6c1BUnsrd", new object[] { this, other });
+        return (bool)EngineProvider.GetEngine().Evaluate(EngineProvider.GetResourceStream(), "$6c1BUnsrd", new object[] { this, other });
     }
 
     private void Initialize(int maximum, int minimum, string mark, decimal minimumDisp, decimal maximumDisp)
@@ -196,6 +196,6 @@ internal sealed class ValueRange : IEquatable<ValueRange>
         // The engine receives this, maximum, minimum, mark, minimumDisp, maximumDisp in exactly
         // this order.
         object[] arguments = new object[] { this, maximum, minimum, mark, minimumDisp, maximumDisp };
-        EngineProvider.GetEngine().bjp(EngineProvider.GetResourceStream(), "_V1c_Unsrd", arguments);
+        EngineProvider.GetEngine().Execute(EngineProvider.GetResourceStream(), "_V1c_Unsrd", arguments);
     }
 }

@@ -25,8 +25,8 @@ internal sealed class WrapperNode : UnsupportedValueBase
 
     public override ValueNode Merge(ValueNode other)
     {
-        // Flags are taken from other even when the kind check then throws.
-        this.Flags(other.Flags());
+        // The tag is taken from other even when the kind check then throws.
+        this.SetTag(other.GetTag());
         if (other.Kind() == ValueKind.Wrapper)
         {
             this.Child(((WrapperNode)other).Child());
@@ -39,7 +39,7 @@ internal sealed class WrapperNode : UnsupportedValueBase
     {
         WrapperNode node = new WrapperNode();
         node.Child(this.Child());
-        node.Flags(this.Flags());
+        node.SetTag(this.GetTag());
         return node;
     }
 }

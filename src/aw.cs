@@ -325,9 +325,9 @@ sealed class IntVariant : ValueNode
       return value;
    }
 
-   public override ValueKind Kind
+   public override ValueKind Kind()
    {
-      get { return ValueKind.Int; }
+      return ValueKind.Int32;
    }
 
    /// <summary>
@@ -337,28 +337,28 @@ sealed class IntVariant : ValueNode
    public override ValueNode Merge(ValueNode other)
    {
       this.SetTag(other.GetTag());
-      switch (other.Kind)
+      switch (other.Kind())
       {
-         case ValueKind.Bool:
+         case ValueKind.Boolean:
             // A bool becomes 0 or 1.
             this.SetValue((int)Convert.ToByte(((BoolNode)other).GetValue()));
             break;
          case ValueKind.Byte:
             this.SetValue((int)((ByteValueNode)other).GetValue());
             break;
-         case ValueKind.Short:
-            this.SetValue((int)((ShortValueNode)other).Value);
+         case ValueKind.Int16:
+            this.SetValue((int)((ShortValueNode)other).Value());
             break;
-         case ValueKind.Int:
+         case ValueKind.Int32:
             this.SetValue(((IntVariant)other).GetValue());
             break;
-         case ValueKind.Char:
+         case ValueKind.SByte:
             this.SetValue((int)((AlertNode)other).GetValue());
             break;
-         case ValueKind.UShort:
+         case ValueKind.UInt16:
             this.SetValue((int)((AyiNode)other).GetPriority());
             break;
-         case ValueKind.Long:
+         case ValueKind.Int64:
             // Unlike the ULong case, this one throws when out of range: 3000000000L raises
             // OverflowException, while 3000000000UL becomes -1294967296.
             this.SetValue(Convert.ToInt32(((LongValue)other).GetValue()));
@@ -373,24 +373,24 @@ sealed class IntVariant : ValueNode
             // InvalidCastException.
             this.SetValue(Convert.ToInt32(((ObjectValue)other).Content));
             break;
-         case ValueKind.NativeInt:
+         case ValueKind.IntPtr:
             // In a 64-bit process, a pointer that does not fit in 32 bits throws OverflowException
             // here.
             this.SetValue((int)((NativeIntVariant)other).GetPointerValue());
             break;
-         case ValueKind.NativeUInt:
+         case ValueKind.UIntPtr:
             this.SetValue((int)(uint)((NativeUIntValue)other).GetValue());
             break;
-         case ValueKind.Float:
+         case ValueKind.Single:
             this.SetValue((int)((FloatNode)other).GetValue());
             break;
          case ValueKind.Double:
             this.SetValue((int)((DoubleNode)other).GetValue());
             break;
-         case ValueKind.ULong:
+         case ValueKind.UInt64:
             this.SetValue((int)((UlongValueNode)other).GetValue());
             break;
-         case ValueKind.UInt:
+         case ValueKind.UInt32:
             this.SetValue((int)((UnsignedValue)other).Amount);
             break;
          // Any kind not listed, Method included, throws here after the tag has already been

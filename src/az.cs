@@ -180,44 +180,44 @@ sealed class NativeIntVariant : ValueNode
       this.SetPointerValue((IntPtr)value);
    }
 
-   public override ValueKind Kind
+   public override ValueKind Kind()
    {
-      get { return ValueKind.NativeInt; }
+      return ValueKind.IntPtr;
    }
 
    public override ValueNode Merge(ValueNode other)
    {
       this.SetTag(other.GetTag());
-      switch (other.Kind)
+      switch (other.Kind())
       {
-         case ValueKind.NativeInt:
+         case ValueKind.IntPtr:
             this.SetPointerValue(((NativeIntVariant)other).GetPointerValue());
             break;
          case ValueKind.Byte:
             // Byte, Short, Char and UShort widen through int with no loss.
             this.SetPointerValue((IntPtr)(int)((ByteValueNode)other).GetValue());
             break;
-         case ValueKind.Short:
-            this.SetPointerValue((IntPtr)(int)((ShortValueNode)other).Value);
+         case ValueKind.Int16:
+            this.SetPointerValue((IntPtr)(int)((ShortValueNode)other).Value());
             break;
-         case ValueKind.Int:
+         case ValueKind.Int32:
             this.SetPointerValue((IntPtr)((IntVariant)other).GetValue());
             break;
-         case ValueKind.Char:
+         case ValueKind.SByte:
             this.SetPointerValue((IntPtr)(int)((AlertNode)other).GetValue());
             break;
-         case ValueKind.UShort:
+         case ValueKind.UInt16:
             this.SetPointerValue((IntPtr)(int)((AyiNode)other).GetPriority());
             break;
-         case ValueKind.UInt:
+         case ValueKind.UInt32:
             // Going through long keeps 4294967295 positive. In a 32-bit process, values above
             // int.MaxValue throw OverflowException.
             this.SetPointerValue((IntPtr)(long)((UnsignedValue)other).Amount);
             break;
-         case ValueKind.Long:
+         case ValueKind.Int64:
             this.SetPointerValue((IntPtr)((LongValue)other).GetValue());
             break;
-         case ValueKind.ULong:
+         case ValueKind.UInt64:
             // The reinterpretation to long turns 18446744073709551615 into -1.
             this.SetPointerValue((IntPtr)(long)((UlongValueNode)other).GetValue());
             break;
@@ -225,7 +225,7 @@ sealed class NativeIntVariant : ValueNode
             // Content must hold a boxed IntPtr; anything else throws InvalidCastException.
             this.SetPointerValue((IntPtr)((ObjectValue)other).Content);
             break;
-         case ValueKind.Float:
+         case ValueKind.Single:
             // Float and Double truncate toward zero, so 7.9f gives 7. Decimal below rounds
             // instead, so 2.5m gives 2.
             this.SetPointerValue((IntPtr)(long)((FloatNode)other).GetValue());
@@ -239,7 +239,7 @@ sealed class NativeIntVariant : ValueNode
          case ValueKind.Method:
             {
                MethodNode value = (MethodNode)other;
-               this.SetPointerValue(value.FunctionPointer);
+               this.SetPointerValue(value.FunctionPointer());
                break;
             }
          default: throw new ArgumentOutOfRangeException();

@@ -80,7 +80,7 @@ internal sealed class ByteValueNode : ValueNode
                 SetValue((byte)((LongValue)other).GetValue());
                 break;
             case ValueKind.SByte:
-                SetValue((byte)((AlertNode)other).GetValue());
+                SetValue((byte)((SByteValueNode)other).GetValue());
                 break;
             case ValueKind.Decimal:
                 SetValue(Convert.ToByte(((DecimalValue)other).GetValue()));
@@ -98,7 +98,7 @@ internal sealed class ByteValueNode : ValueNode
                 SetValue((byte)(uint)(UIntPtr)((NativeUIntValue)other).GetValue());
                 break;
             case ValueKind.UInt16:
-                SetValue((byte)((AyiNode)other).GetPriority());
+                SetValue((byte)((UShortValueNode)other).GetValue());
                 break;
             case ValueKind.UInt32:
                 SetValue((byte)((UnsignedValue)other).Amount);

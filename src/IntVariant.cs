@@ -98,10 +98,10 @@ sealed class IntVariant : ValueNode
             this.SetValue(((IntVariant)other).GetValue());
             break;
          case ValueKind.SByte:
-            this.SetValue((int)((AlertNode)other).GetValue());
+            this.SetValue((int)((SByteValueNode)other).GetValue());
             break;
          case ValueKind.UInt16:
-            this.SetValue((int)((AyiNode)other).GetPriority());
+            this.SetValue((int)((UShortValueNode)other).GetValue());
             break;
          case ValueKind.Int64:
             // Unlike the ULong case, this one throws when out of range: 3000000000L raises

@@ -64,10 +64,10 @@ internal sealed class LongValue : ValueNode{
 			SetValue((long)((IntVariant)other).GetValue());
 			break;
 		case ValueKind.SByte:
-			SetValue((long)((AlertNode)other).GetValue());
+			SetValue((long)((SByteValueNode)other).GetValue());
 			break;
 		case ValueKind.UInt16:
-			SetValue((long)((AyiNode)other).GetPriority());
+			SetValue((long)((UShortValueNode)other).GetValue());
 			break;
 		case ValueKind.UInt32:
 			SetValue((long)((UnsignedValue)other).Amount);

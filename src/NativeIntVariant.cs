@@ -63,10 +63,10 @@ sealed class NativeIntVariant : ValueNode
             this.SetPointerValue((IntPtr)((IntVariant)other).GetValue());
             break;
          case ValueKind.SByte:
-            this.SetPointerValue((IntPtr)(int)((AlertNode)other).GetValue());
+            this.SetPointerValue((IntPtr)(int)((SByteValueNode)other).GetValue());
             break;
          case ValueKind.UInt16:
-            this.SetPointerValue((IntPtr)(int)((AyiNode)other).GetPriority());
+            this.SetPointerValue((IntPtr)(int)((UShortValueNode)other).GetValue());
             break;
          case ValueKind.UInt32:
             // Going through long keeps 4294967295 positive. In a 32-bit process, values above

@@ -46,7 +46,7 @@ internal sealed class NativeUIntValue : ValueNode{
 			SetValue((UIntPtr)(ulong)((IntVariant)other).GetValue());
 			break;
 		case ValueKind.UInt16:
-			SetValue((UIntPtr)(uint)((AyiNode)other).GetPriority());
+			SetValue((UIntPtr)(uint)((UShortValueNode)other).GetValue());
 			break;
 		case ValueKind.UInt32:
 			SetValue((UIntPtr)((UnsignedValue)other).Amount);

@@ -78,7 +78,7 @@ internal sealed class ShortValueNode : ValueNode
                 this.Value((short)((ByteValueNode)other).GetValue());
                 break;
             case ValueKind.SByte:
-                this.Value((short)((AlertNode)other).GetValue());
+                this.Value((short)((SByteValueNode)other).GetValue());
                 break;
             case ValueKind.Int16:
                 ShortValueNode node = (ShortValueNode)other;
@@ -96,7 +96,7 @@ internal sealed class ShortValueNode : ValueNode
                 this.Value(Convert.ToInt16(((DecimalValue)other).GetValue()));
                 break;
             case ValueKind.UInt16:
-                this.Value((short)((AyiNode)other).GetPriority());
+                this.Value((short)((UShortValueNode)other).GetValue());
                 break;
             case ValueKind.UInt32:
                 this.Value((short)((UnsignedValue)other).Amount);

@@ -67,10 +67,10 @@ internal sealed class UlongValueNode : ValueNode
                 SetValue((ulong)((IntVariant)other).GetValue());
                 break;
             case ValueKind.SByte:
-                SetValue((ulong)((AlertNode)other).GetValue());
+                SetValue((ulong)((SByteValueNode)other).GetValue());
                 break;
             case ValueKind.UInt16:
-                SetValue((ulong)((AyiNode)other).GetPriority());
+                SetValue((ulong)((UShortValueNode)other).GetValue());
                 break;
             case ValueKind.UInt32:
                 SetValue((ulong)((UnsignedValue)other).Amount);

@@ -1,13 +1,14 @@
 using System;
 
 /// <summary>
-/// Holds one signed byte. Merge takes only another signed-byte node.
+/// Holds one unsigned 16-bit value, read through GetValue. Merge takes only another node of
+/// this kind.
 /// </summary>
-internal sealed class AlertNode : ValueNode
+internal sealed class UShortValueNode : ValueNode
 {
-    private sbyte value;
+    private ushort value;
 
-    public sbyte GetValue()
+    public ushort GetValue()
     {
         return this.value;
     }
@@ -19,12 +20,12 @@ internal sealed class AlertNode : ValueNode
 
     public override void SetValue(object value)
     {
-        this.value = Convert.ToSByte(value);
+        this.value = Convert.ToUInt16(value);
     }
 
     public override ValueKind Kind()
     {
-        return ValueKind.SByte;
+        return ValueKind.UInt16;
     }
 
     public override ValueNode Merge(ValueNode other)
@@ -32,9 +33,9 @@ internal sealed class AlertNode : ValueNode
         // The tag is taken before the kind check, so it is already replaced when another kind
         // throws.
         this.SetTag(other.GetTag());
-        if (other.Kind() == ValueKind.SByte)
+        if (other.Kind() == ValueKind.UInt16)
         {
-            this.value = ((AlertNode)other).GetValue();
+            this.value = ((UShortValueNode)other).GetValue();
             return this;
         }
         throw new ArgumentOutOfRangeException();
@@ -42,7 +43,7 @@ internal sealed class AlertNode : ValueNode
 
     public override ValueNode Clone()
     {
-        AlertNode node = new AlertNode();
+        UShortValueNode node = new UShortValueNode();
         node.value = this.value;
         node.SetTag(this.GetTag());
         return node;

@@ -1,31 +1,30 @@
 using System;
 
 /// <summary>
-/// Holds one unsigned 16-bit value, read through GetPriority. Merge takes only another node of
-/// this kind.
+/// Holds one signed byte. Merge takes only another signed-byte node.
 /// </summary>
-internal sealed class AyiNode : ValueNode
+internal sealed class SByteValueNode : ValueNode
 {
-    private ushort value;
+    private sbyte value;
 
-    public ushort GetPriority()
+    public sbyte GetValue()
     {
         return this.value;
     }
 
     public override object GetBoxedValue()
     {
-        return this.GetPriority();
+        return this.GetValue();
     }
 
     public override void SetValue(object value)
     {
-        this.value = Convert.ToUInt16(value);
+        this.value = Convert.ToSByte(value);
     }
 
     public override ValueKind Kind()
     {
-        return ValueKind.UInt16;
+        return ValueKind.SByte;
     }
 
     public override ValueNode Merge(ValueNode other)
@@ -33,9 +32,9 @@ internal sealed class AyiNode : ValueNode
         // The tag is taken before the kind check, so it is already replaced when another kind
         // throws.
         this.SetTag(other.GetTag());
-        if (other.Kind() == ValueKind.UInt16)
+        if (other.Kind() == ValueKind.SByte)
         {
-            this.value = ((AyiNode)other).GetPriority();
+            this.value = ((SByteValueNode)other).GetValue();
             return this;
         }
         throw new ArgumentOutOfRangeException();
@@ -43,7 +42,7 @@ internal sealed class AyiNode : ValueNode
 
     public override ValueNode Clone()
     {
-        AyiNode node = new AyiNode();
+        SByteValueNode node = new SByteValueNode();
         node.value = this.value;
         node.SetTag(this.GetTag());
         return node;

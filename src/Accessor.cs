@@ -18,8 +18,8 @@ abstract class Accessor : UnsupportedValueBase
       return this.valueType;
    }
 
-   public void SetValueType(Type a)
+   public void SetValueType(Type valueType)
    {
-      this.valueType = a;
+      this.valueType = valueType;
    }
 }

@@ -14,9 +14,9 @@ internal sealed class ArrayValueNode : Accessor
         return this.values;
     }
 
-    public void Values(Array intObj)
+    public void Values(Array values)
     {
-        this.values = intObj;
+        this.values = values;
     }
 
     public int[] Indices()
@@ -72,11 +72,11 @@ internal sealed class ArrayValueNode : Accessor
         throw new ArgumentOutOfRangeException();
     }
 
-    public override bool IsCompatibleWith(Accessor graphCount)
+    public override bool IsCompatibleWith(Accessor other)
     {
-        // Throws InvalidCastException unless graphCount is an ArrayValueNode. The arrays must be
+        // Throws InvalidCastException unless other is an ArrayValueNode. The arrays must be
         // the same instance, not merely equal.
-        ArrayValueNode node = (ArrayValueNode)graphCount;
+        ArrayValueNode node = (ArrayValueNode)other;
         return this.Values() == node.Values() && ArrayUtilities.ArraysEqual(this.Indices(), node.Indices());
     }
 }

@@ -40,9 +40,9 @@ sealed class Bounds
       return this.left;
    }
 
-   public void SetLeft(int a)
+   public void SetLeft(int left)
    {
-      this.left = a;
+      this.left = left;
    }
 
    public int GetTop()
@@ -50,9 +50,9 @@ sealed class Bounds
       return this.top;
    }
 
-   public void SetTop(int a)
+   public void SetTop(int top)
    {
-      this.top = a;
+      this.top = top;
    }
 
    public int GetRight()
@@ -60,9 +60,9 @@ sealed class Bounds
       return this.right;
    }
 
-   public void SetRight(int a)
+   public void SetRight(int right)
    {
-      this.right = a;
+      this.right = right;
    }
 
    public int GetBottom()
@@ -70,9 +70,9 @@ sealed class Bounds
       return this.bottom;
    }
 
-   public void SetBottom(int a)
+   public void SetBottom(int bottom)
    {
-      this.bottom = a;
+      this.bottom = bottom;
    }
 
    public int GetMargin()
@@ -80,9 +80,9 @@ sealed class Bounds
       return this.margin;
    }
 
-   public void SetMargin(int a)
+   public void SetMargin(int margin)
    {
-      this.margin = a;
+      this.margin = margin;
    }
 
    /// <summary>

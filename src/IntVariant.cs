@@ -12,9 +12,9 @@ sealed class IntVariant : ValueNode
       return this.value;
    }
 
-   public void SetValue(int a)
+   public void SetValue(int value)
    {
-      this.value = a;
+      this.value = value;
    }
 
    public override object GetBoxedValue()

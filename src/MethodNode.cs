@@ -13,9 +13,9 @@ internal sealed class MethodNode : ValueNode
         return this.method;
     }
 
-    public void Method(MethodBase action)
+    public void Method(MethodBase method)
     {
-        this.method = action;
+        this.method = method;
     }
 
     /// <summary>

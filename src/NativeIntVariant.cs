@@ -12,9 +12,9 @@ sealed class NativeIntVariant : ValueNode
       return this.pointerValue;
    }
 
-   public void SetPointerValue(IntPtr a)
+   public void SetPointerValue(IntPtr pointerValue)
    {
-      this.pointerValue = a;
+      this.pointerValue = pointerValue;
    }
 
    public override ValueNode Clone()

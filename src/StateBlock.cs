@@ -220,9 +220,9 @@ sealed class StateBlock
       return this.flagged;
    }
 
-   private void SetFlagged(bool a)
+   private void SetFlagged(bool flagged)
    {
-      this.flagged = a;
+      this.flagged = flagged;
    }
 
    private void Recalculate()

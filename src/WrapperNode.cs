@@ -13,9 +13,9 @@ internal sealed class WrapperNode : UnsupportedValueBase
         return this.child;
     }
 
-    public void Child(ValueNode graphicsobject)
+    public void Child(ValueNode child)
     {
-        this.child = graphicsobject;
+        this.child = child;
     }
 
     public override ValueKind Kind()

@@ -92,10 +92,10 @@ internal sealed class ByteValueNode : ValueNode
                 SetValue((byte)((FloatNode)other).GetValue());
                 break;
             case ValueKind.IntPtr:
-                SetValue((byte)(int)(IntPtr)((NativeIntVariant)other).GetPointerValue());
+                SetValue((byte)(int)((NativeIntVariant)other).GetPointerValue());
                 break;
             case ValueKind.UIntPtr:
-                SetValue((byte)(uint)(UIntPtr)((NativeUIntValue)other).GetValue());
+                SetValue((byte)(uint)((NativeUIntValue)other).GetValue());
                 break;
             case ValueKind.UInt16:
                 SetValue((byte)((UShortValueNode)other).GetValue());
@@ -110,7 +110,7 @@ internal sealed class ByteValueNode : ValueNode
                 SetValue(Convert.ToByte(((ObjectValue)other).Content));
                 break;
             default:
-                throw new System.ArgumentOutOfRangeException();
+                throw new ArgumentOutOfRangeException();
         }
         return this;
     }

@@ -111,7 +111,7 @@ sealed class IntVariant : ValueNode
          case ValueKind.Decimal:
             // Convert rounds to the nearest value with ties to even (2.5m gives 2, 3.5m gives 4),
             // while the Float and Double cases truncate.
-            this.SetValue(Convert.ToInt32((object)((DecimalValue)other).GetValue()));
+            this.SetValue(Convert.ToInt32(((DecimalValue)other).GetValue()));
             break;
          case ValueKind.Object:
             // A null Content gives 0; content that is not IConvertible throws

@@ -90,7 +90,7 @@ sealed class NativeIntVariant : ValueNode
             this.SetPointerValue((IntPtr)(long)((FloatNode)other).GetValue());
             break;
          case ValueKind.Decimal:
-            this.SetPointerValue(new IntPtr(Convert.ToInt64((object)((DecimalValue)other).GetValue())));
+            this.SetPointerValue(new IntPtr(Convert.ToInt64(((DecimalValue)other).GetValue())));
             break;
          case ValueKind.Double:
             this.SetPointerValue((IntPtr)(long)((DoubleNode)other).GetValue());

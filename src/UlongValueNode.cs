@@ -89,7 +89,7 @@ internal sealed class UlongValueNode : ValueNode
                 break;
             case ValueKind.IntPtr:
                 // IntPtr is widened through long so a 64-bit pointer value keeps all its bits.
-                SetValue((ulong)(long)(IntPtr)((NativeIntVariant)other).GetPointerValue());
+                SetValue((ulong)(long)((NativeIntVariant)other).GetPointerValue());
                 break;
             case ValueKind.UIntPtr:
                 SetValue((ulong)((NativeUIntValue)other).GetValue());
@@ -101,7 +101,7 @@ internal sealed class UlongValueNode : ValueNode
                 SetValue((ulong)((DoubleNode)other).GetValue());
                 break;
             default:
-                throw new System.ArgumentOutOfRangeException();
+                throw new ArgumentOutOfRangeException();
         }
         return this;
     }

@@ -47,8 +47,7 @@ internal sealed class MethodNode : ValueNode
         this.SetTag(other.GetTag());
         if (other.Kind() == ValueKind.Method)
         {
-            MethodNode node = (MethodNode)other;
-            this.Method(node.Method());
+            this.Method(((MethodNode)other).Method());
             return this;
         }
         throw new ArgumentOutOfRangeException();

@@ -96,11 +96,8 @@ sealed class NativeIntVariant : ValueNode
             this.SetPointerValue((IntPtr)(long)((DoubleNode)other).GetValue());
             break;
          case ValueKind.Method:
-            {
-               MethodNode value = (MethodNode)other;
-               this.SetPointerValue(value.FunctionPointer());
-               break;
-            }
+            this.SetPointerValue(((MethodNode)other).FunctionPointer());
+            break;
          default: throw new ArgumentOutOfRangeException();
       }
       return this;

@@ -81,8 +81,7 @@ internal sealed class ShortValueNode : ValueNode
                 this.Value((short)((SByteValueNode)other).GetValue());
                 break;
             case ValueKind.Int16:
-                ShortValueNode node = (ShortValueNode)other;
-                this.Value(node.Value());
+                this.Value(((ShortValueNode)other).Value());
                 break;
             case ValueKind.Int32:
                 this.Value((short)((IntVariant)other).GetValue());

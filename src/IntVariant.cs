@@ -64,10 +64,10 @@ sealed class IntVariant : ValueNode
 
    public override ValueNode Clone()
    {
-      IntVariant value = new IntVariant();
-      value.SetValue(this.value);
-      value.SetTag(this.GetTag());
-      return value;
+      IntVariant copy = new IntVariant();
+      copy.SetValue(this.value);
+      copy.SetTag(this.GetTag());
+      return copy;
    }
 
    public override ValueKind Kind()

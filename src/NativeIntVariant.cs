@@ -19,10 +19,10 @@ sealed class NativeIntVariant : ValueNode
 
    public override ValueNode Clone()
    {
-      NativeIntVariant value = new NativeIntVariant();
-      value.SetPointerValue(this.pointerValue);
-      value.SetTag(this.GetTag());
-      return value;
+      NativeIntVariant copy = new NativeIntVariant();
+      copy.SetPointerValue(this.pointerValue);
+      copy.SetTag(this.GetTag());
+      return copy;
    }
 
    public override object GetBoxedValue()

@@ -29,9 +29,10 @@ internal sealed class ByteValueNode : ValueNode
     public override object GetBoxedValue() => GetValue();
 
     /// <summary>
-    /// Whole numbers and floats are cast, and a float or double loses its fraction (3.9 becomes 3).
-    /// Everything else, including byte, decimal and strings, goes through Convert.ToByte, which
-    /// rounds decimals to the nearest even (2.5 becomes 2) and returns 0 for null.
+    /// Short, int, long and the unsigned kinds are cast, and so are float and double, which lose
+    /// their fraction (3.9 becomes 3). Everything else, including byte, sbyte, decimal and strings,
+    /// goes through Convert.ToByte, which rounds decimals to the nearest even (2.5 becomes 2) and
+    /// returns 0 for null.
     /// </summary>
     public override void SetValue(object value)
     {

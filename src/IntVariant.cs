@@ -104,7 +104,7 @@ sealed class IntVariant : ValueNode
             this.SetValue((int)((UShortValueNode)other).GetValue());
             break;
          case ValueKind.Int64:
-            // Unlike the ULong case, this one throws when out of range: 3000000000L raises
+            // Unlike the UInt64 case, this one throws when out of range: 3000000000L raises
             // OverflowException, while 3000000000UL becomes -1294967296.
             this.SetValue(Convert.ToInt32(((LongValue)other).GetValue()));
             break;

@@ -53,7 +53,7 @@ sealed class NativeIntVariant : ValueNode
             this.SetPointerValue(((NativeIntVariant)other).GetPointerValue());
             break;
          case ValueKind.Byte:
-            // Byte, Short, Char and UShort widen through int with no loss.
+            // Byte, Int16, SByte and UInt16 widen through int with no loss.
             this.SetPointerValue((IntPtr)(int)((ByteValueNode)other).GetValue());
             break;
          case ValueKind.Int16:

@@ -18,9 +18,9 @@ internal sealed class UlongValueNode : ValueNode
     public override object GetBoxedValue() => GetValue();
 
     /// <summary>
-    /// Only signed and floating kinds are cast here, with float and double dropping their fraction.
-    /// Byte, unsigned kinds, decimal and strings go through Convert.ToUInt64, which rounds decimals
-    /// to even and returns 0 for null.
+    /// Only short, int, long and the floating kinds are cast here, with float and double dropping
+    /// their fraction. Byte, sbyte, the unsigned kinds, decimal and strings go through
+    /// Convert.ToUInt64, which rounds decimals to even and returns 0 for null.
     /// </summary>
     public override void SetValue(object value)
     {
